@@ -184,9 +184,13 @@ namespace SPOT.DBTier
     /// <summary>
     /// Runs a SELECT and returns the rows. If objDbConnection is null, a connection is opened here
     /// and closed before returning; otherwise the caller's connection is left open. On error the
-    /// returned table is empty, not null.
+    /// returned table is empty, not null. objParameters are the values for the '?' placeholders in
+    /// strSQL, in their order.
     /// </summary>
-    public static DataTable LoadDataTable(OleDbConnection objDbConnection, string strSQL)
+    public static DataTable LoadDataTable(
+      OleDbConnection objDbConnection, 
+      string strSQL, 
+      params object[] objParameters)
     {
       bool blnExitCloseConnection = false;
       OleDbCommand objDbCommand = new OleDbCommand();
@@ -209,6 +213,8 @@ namespace SPOT.DBTier
         objDbCommand.Connection = objDbConnection;
         objDbCommand.CommandType = CommandType.Text;
         objDbCommand.CommandText = strSQL;
+        foreach (object objParameter in objParameters)
+          objDbCommand.Parameters.AddWithValue("?", objParameter);
 
         objDbDataAdapter.SelectCommand = objDbCommand;
         objDbDataAdapter.Fill(objDataTable);

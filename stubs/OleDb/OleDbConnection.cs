@@ -1,6 +1,5 @@
 // Stand-in for the Jet OLE DB provider's connection, which Mono lacks: it hands the work on to
 // Mono.Data.Sqlite. Only the members that SPOT calls are here.
-using System.Data;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;

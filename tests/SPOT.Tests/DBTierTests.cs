@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using SPOT.DBTier;
 using Xunit;

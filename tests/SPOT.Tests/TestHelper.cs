@@ -80,7 +80,6 @@ namespace SPOT.Tests
 
       foreach (Control objControl in Find<Panel>(objSummary, "panelItemList").Controls)
         objItems.Add((CustomListDisplay)objControl);
-      objItems.Sort((objFirst, objSecond) => objFirst.Top.CompareTo(objSecond.Top));
       return objItems;
     }
     #endregion Items

@@ -61,7 +61,8 @@ namespace SPOT.Forms
     #region btnOK_Click
     /// <summary>
     /// Copies the title and the grid rows into their tables, new rows as new tasks, deletes the
-    /// tasks whose rows are gone, then saves. On an error the dialog stays open.
+    /// tasks whose rows are gone, then saves. An entry that does not fit its column, such as a date
+    /// that does not parse, keeps the dialog open; SaveDataTable reports its own failures.
     /// </summary>
     private void btnOK_Click(object sender, EventArgs e)
     {

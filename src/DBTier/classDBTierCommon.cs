@@ -149,9 +149,9 @@ namespace SPOT.DBTier
                 strEle.Substring(strEle.IndexOf("=") + 1));
         }
 
-        // A Jet OLE DB provider takes only the file path and database password. Any other provider
-        // gets the server, catalog and user form.
-        if (strProvider.Contains("OLEDB"))
+        // A Jet or ACE OLE DB provider takes only the file path and database password. Any other
+        // provider gets the server, catalog and user form, still naming its provider.
+        if (strProvider.Contains("Jet.OLEDB") || strProvider.Contains("ACE.OLEDB"))
           strDbConnection =
             "Data Source=" + strServer + 
             ";Persist Security Info=" + strPersistSecurityInfo + 
@@ -164,6 +164,7 @@ namespace SPOT.DBTier
             ";Initial Catalog=" + strDatabase +
             ";Integrated Security=" + strIntegratedSecurity +
             ";Persist Security Info=" + strPersistSecurityInfo +
+            ";Provider=" + strProvider +
             ";User ID=" + strUser +
             ";Password=" + strPassword;
       }

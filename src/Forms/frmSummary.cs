@@ -65,6 +65,7 @@ namespace SPOT.Forms
     {
       string strSQL = "";
       CustomListDisplay objCustomListDisplay;
+      Control objControl;
       string strProjectID = "-1";
       string strDueDate = "";
       string strNextDue = "0";
@@ -145,7 +146,9 @@ namespace SPOT.Forms
         // Removing from the end keeps the remaining indexes valid while the list empties.
         for (int intControl = this.panelItemList.Controls.Count; intControl > 0; intControl--)
         {
+          objControl = this.panelItemList.Controls[intControl - 1];
           this.panelItemList.Controls.RemoveAt(intControl - 1);
+          objControl.Dispose();
         }
 
         int intTop = 0;
@@ -247,6 +250,7 @@ namespace SPOT.Forms
       objProjectDetails.Tag = new classListItem(strProjectID);
       objProjectDetails.ShowDialog();
       objProjectDetails.Close();
+      objProjectDetails.Dispose();
       objProjectDetails = null;
       this.RefreshProjectSummary();
     }

@@ -69,10 +69,10 @@ namespace SPOT.Tests
       try
       {
         objSettings["myDbConnection"] =
-          "Data Source=server;Initial Catalog=SPOT;User ID=" + classDBTierCommon.EncryptString("user") +
+          "Provider=SQLOLEDB;Data Source=server;Initial Catalog=SPOT;User ID=" + classDBTierCommon.EncryptString("user") +
           ";Password=\"" + classDBTierCommon.EncryptString("secret") + "\"";
         Assert.Equal(
-          "Data Source=server;Initial Catalog=SPOT;Integrated Security=False;Persist Security Info=False;User ID=user;Password=secret",
+          "Data Source=server;Initial Catalog=SPOT;Integrated Security=False;Persist Security Info=False;Provider=SQLOLEDB;User ID=user;Password=secret",
           classDBTierCommon.BuildConnectionString());
       }
       finally

@@ -431,7 +431,7 @@ namespace SPOT.DBTier
     public static string DecryptString(string strValue)
     {
       string strReturn = "";
-      byte[] takKey = null;
+      byte[] bytEncrypted = null;
       MemoryStream msInput = null;
       StreamReader srOutput = null;
       CryptoStream csDecrypt = null;
@@ -445,8 +445,8 @@ namespace SPOT.DBTier
           strValue = strValue.Substring(1, strValue.Length - 2);
 
         csProvider = new TripleDESCryptoServiceProvider();
-        takKey = Convert.FromBase64String(strValue);
-        msInput = new MemoryStream(takKey);
+        bytEncrypted = Convert.FromBase64String(strValue);
+        msInput = new MemoryStream(bytEncrypted);
      
         csDecrypt = new CryptoStream(
           msInput, 

@@ -74,7 +74,7 @@ namespace SPOT.DBTier
       {
         objDbConnection = null;
         classErrorHandler.ShowError(
-          "classDBTierCommon", 
+          m_CLASS_NAME, 
           "CreateDBConnection", 
           "Unable to Create a Database Connection", 
           objException.Message);
@@ -172,7 +172,7 @@ namespace SPOT.DBTier
       {
         strDbConnection = "";
         classErrorHandler.ShowError(
-          "classDBTierCommon",
+          m_CLASS_NAME,
           "BuildConnectionString",
           objException.Message, "");
       }
@@ -225,7 +225,7 @@ namespace SPOT.DBTier
         // Clear removes rows only. Columns filled before the failure may remain.
         objDataTable.Clear();
         classErrorHandler.ShowError(
-          "classDBTierCommon", 
+          m_CLASS_NAME, 
           "LoadDataTable", 
           objException.Message, 
           strSQL);
@@ -286,7 +286,7 @@ namespace SPOT.DBTier
       {
         intReturn = -1;
         classErrorHandler.ShowError(
-          "classDBTierCommon", 
+          m_CLASS_NAME, 
           "SaveDataTable", 
           objException.Message, 
           strSQL);
@@ -349,7 +349,7 @@ namespace SPOT.DBTier
       {
         intReturn = -1;
         classErrorHandler.ShowError(
-          "classDBTierCommon", 
+          m_CLASS_NAME, 
           "ExecuteSQLCommand", 
           objException.Message, 
           strSQL);
@@ -402,7 +402,7 @@ namespace SPOT.DBTier
       {
         objReturn = null;
         classErrorHandler.ShowError(
-          "classDBTierCommon", 
+          m_CLASS_NAME, 
           "ExecuteSQLCommandWithReturn", 
           objException.Message, 
           strSQL);

@@ -122,7 +122,7 @@ namespace SPOT.DBTier
       {
         strDbConnection = Properties.Settings.Default.myDbConnection;
         // Splitting on ';' means no stored value may contain a semicolon.
-        strElement = strDbConnection.Split(Convert.ToChar(";"));
+        strElement = strDbConnection.Split(';');
 
         foreach (string strEle in strElement)
         {

@@ -97,12 +97,11 @@ namespace SPOT.Forms
           strStatus = "0";
           intStatusTotal = 0;
           intStatus = 0;
-          intStatusTotal = 0;
           objMinDateTime = DateTime.MaxValue;
           objMaxDateTime = DateTime.MinValue;
 
           strSQL = "SELECT * FROM tbl_TaskList WHERE ProjectID = " + strProjectID;
-          dtTaskList = SPOT.DBTier.classDBTierCommon.LoadDataTable(objClassDBTierConnection, strSQL);
+          dtTaskList = classDBTierCommon.LoadDataTable(objClassDBTierConnection, strSQL);
 
           // Only tasks below 100 count toward the next due date. Every parsed date counts toward
           // the latest due date.
@@ -130,7 +129,7 @@ namespace SPOT.Forms
           if (objMinDateTime != DateTime.Today) strNextDue = objMinDateTime.Subtract(DateTime.Today).Days.ToString();
           // Integer average of task statuses. For example, statuses 100, 50 and 0 give 150 / 3 =
           // 50. A project with no tasks stays at "0".
-          if (dtTaskList.Rows.Count > 0) strStatus = Convert.ToInt32(intStatusTotal / dtTaskList.Rows.Count).ToString();
+          if (dtTaskList.Rows.Count > 0) strStatus = (intStatusTotal / dtTaskList.Rows.Count).ToString();
 
           DateTime.TryParse(strDueDate, out objMaxDateTime);
 
